@@ -147,7 +147,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private double FuncLength(double t, double theta, double velocity, double length)
         {
-            return length;
+            return 0;
         }
 
         // 近似値線形化応力

@@ -333,7 +333,7 @@ namespace WindowsFormsApplication1
                 GL.MatrixMode(MatrixMode.Modelview);
                 GL.LoadIdentity();
                 GL.RasterPos2(-1.0f, -1.0f);
-                GL.Bitmap(0, 0, 0, 0, 10.0f, 60.0f, null);
+                GL.Bitmap(0, 0, 0, 0, 10.0f, 60.0f, (byte[])null);
             }
 
 
