@@ -18,6 +18,7 @@ namespace GLSharp
 
         readonly GraphicsContext context;
         readonly IWindowInfo window;
+        string[] extensions;
 
         #endregion
 
@@ -49,8 +50,9 @@ namespace GLSharp
         /// </summary>
         public bool SupportsExtension(string name)
         {
-            string extensions = OpenTK.Graphics.OpenGL.GL.GetString(OpenTK.Graphics.OpenGL.StringName.Extensions);
-            return Array.IndexOf(extensions.Split(' '), name) >= 0;
+            if (extensions == null)
+                extensions = OpenTK.Graphics.OpenGL.GL.GetString(OpenTK.Graphics.OpenGL.StringName.Extensions).Split(' ');
+            return Array.IndexOf(extensions, name) >= 0;
         }
 
         internal void Update()
