@@ -413,6 +413,7 @@ namespace WindowsFormsApplication1 {
             // open.
             AboutBox1 ab = new AboutBox1();
             ab.ShowDialog();
+            ab.Dispose();
         }
 
         /// <summary>

@@ -334,6 +334,7 @@ namespace WindowsFormsApplication1
                 GL.LoadIdentity();
                 GL.RasterPos2(-1.0f, -1.0f);
                 GL.Bitmap(0, 0, 0, 0, 10.0f, 60.0f, (byte[])null);
+                SetProjection();
             }
 
 

@@ -172,6 +172,20 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void TextPlacedWithoutWindowPosKeepsThePerspective()
+        {
+            using (Window w = new Window())
+            {
+                Picture start = w.Picture();
+                // A driver without GL_ARB_window_pos: the text is placed through the raster position.
+                typeof(GLSharp.RenderingContext).GetField("extensions", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(w.Scene.Context, new string[0]);
+                w.Picture();
+                Assert.True(w.Picture().SameAs(start));
+            }
+        }
+
+        [Fact]
         public void WeightModelChangesTheSphere()
         {
             using (Window w = new Window())
