@@ -59,8 +59,6 @@ namespace WindowsFormsApplication1
         int frameCount = 0;
         float fps;
 
-        double period = 1000;
-
 
         #endregion
         #region メソッド宣言
@@ -253,12 +251,6 @@ namespace WindowsFormsApplication1
         /// </summary>
         protected override void RenderScene()
         {
-            double time = fpsController.CurrentFrameTime;
-            double t = time % period / period;
-            double dt = fpsController.ElapsedMillisecond;
-
-            
-
             // Re-applied each frame so background colour changes take effect immediately.
             GL.ClearColor(ColorOfBack.R / 255.0f, ColorOfBack.G / 255.0f, ColorOfBack.B / 255.0f, 0.0f);
 
@@ -349,7 +341,6 @@ namespace WindowsFormsApplication1
                 }
                 if (IsIndicateFPS)
                 {
-                    float interval = textFont.font.Height;
                     glyphDict.DrawText("FPS " + fps.ToString("0.0"), textFont);
                 }
 

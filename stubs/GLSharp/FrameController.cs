@@ -21,16 +21,6 @@ namespace GLSharp
         #region メソッド
 
         /// <summary>
-        /// Milliseconds from the start of the loop to this frame.
-        /// </summary>
-        public double CurrentFrameTime { get; private set; }
-
-        /// <summary>
-        /// Milliseconds from the frame before to this one.
-        /// </summary>
-        public double ElapsedMillisecond { get; private set; }
-
-        /// <summary>
         /// Frames a second, measured over the frames drawn.
         /// </summary>
         public double RealFps { get; private set; }
@@ -41,15 +31,13 @@ namespace GLSharp
         protected void Restart()
         {
             Watch.Restart();
-            CurrentFrameTime = sampleStart = 0;
+            sampleStart = 0;
             sampleFrames = 0;
         }
 
         internal void CountFrame()
         {
             double now = Watch.Elapsed.TotalMilliseconds;
-            ElapsedMillisecond = now - CurrentFrameTime;
-            CurrentFrameTime = now;
             sampleFrames++;
             if (now - sampleStart >= 250)
             {
