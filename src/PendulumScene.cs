@@ -236,7 +236,7 @@ namespace WindowsFormsApplication1
             cam.ProjectionMode = ProjectionMode.Perspective;
             cam.fovy = 60.0;
             // A zero-height client area makes this aspect infinite or NaN.
-            cam.aspect = (double)RenderingControl.ClientRectangle.Width / (double)RenderingControl.ClientRectangle.Height;
+            cam.aspect = (double)RenderingControl.ClientRectangle.Width / RenderingControl.ClientRectangle.Height;
             cam.zFar = 400;
             cam.zNear = 0.1;
             cam.SetAspect(RenderingControl.ClientSize);
@@ -363,7 +363,7 @@ namespace WindowsFormsApplication1
             double dnum = (double)maxnum / (color.Length-1);
 
             double x1 = num % dnum;
-            double cn = (double)num / dnum;
+            double cn = num / dnum;
 
             r = Grad(color[(int)cn].R, color[(int)cn + 1].R, x1, dnum);
             g = Grad(color[(int)cn].G, color[(int)cn + 1].G, x1, dnum);
@@ -374,7 +374,7 @@ namespace WindowsFormsApplication1
         private int Grad(int c1, int c2, double x1, double x2)
         {
             // Linear blend from c1 at x1=0 to c2 at x1=x2; x2 must not be zero.
-            return (int)((c2 * x1 + c1 * (x2 - x1)) / ((double)x2));
+            return (int)((c2 * x1 + c1 * (x2 - x1)) / x2);
         }
 
         public override void OnClientSizeChanged()
@@ -405,7 +405,7 @@ namespace WindowsFormsApplication1
                     break;
                 case System.Windows.Forms.MouseButtons.Right:
                     // 	右マウスボタンで移動しているならば、ホイールと同様
-                    cam.Zoom(1.0f + (float)dy * 0.005f);
+                    cam.Zoom(1.0f + dy * 0.005f);
                     RenderingControl.Invalidate();
                     break;
             }
