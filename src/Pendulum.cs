@@ -130,7 +130,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// thetaの時間微分
         /// </summary>
-        private double FuncTheta(double t, double theta, double velocity, double lengtg)
+        private double FuncTheta(double t, double theta, double velocity, double length)
         {
             return velocity;
         }

@@ -297,7 +297,7 @@ namespace WindowsFormsApplication1
                 {
                     // The rainbow is spread across the visible count, so colours shift when
                     // NumOfPendulum changes.
-                    pdlms[i].draw(QualityOfWeight, CreateRainbowGrad1(i, NumOfPendulum), IsRenderString, ColorOfString);
+                    pdlms[i].draw(QualityOfWeight, CreateRainbowGrad(i, NumOfPendulum), IsRenderString, ColorOfString);
                 }
             }
 
@@ -350,7 +350,7 @@ namespace WindowsFormsApplication1
 
         }
 
-        private Color CreateRainbowGrad1(int num, int maxnum)
+        private Color CreateRainbowGrad(int num, int maxnum)
         {
             int r = 0, g = 0, b = 0;
             // Indices at or beyond maxnum fall outside the gradient and get a fixed colour; the

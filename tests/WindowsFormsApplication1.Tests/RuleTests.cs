@@ -67,7 +67,7 @@ namespace WindowsFormsApplication1.Tests
         {
             using (Window w = new Window())
             {
-                MethodInfo rainbow = typeof(PendulumScene).GetMethod("CreateRainbowGrad1", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo rainbow = typeof(PendulumScene).GetMethod("CreateRainbowGrad", BindingFlags.NonPublic | BindingFlags.Instance);
                 Func<int, Color> color = i => (Color)rainbow.Invoke(w.Scene, new object[] { i, 15 });
                 Assert.Equal(Color.FromArgb(255, 0, 0), color(0));
                 // A third of the way from yellow to green.
