@@ -24,7 +24,7 @@ namespace GLSharp
     {
         #region メンバ変数宣言
 
-        public Font font;
+        internal readonly Font Font;
         internal readonly AntiAliasFormat AntiAlias;
         internal readonly Color Color;
 
@@ -34,7 +34,7 @@ namespace GLSharp
 
         public BitmapGlyphFont(Font font, AntiAliasFormat antiAlias, Color color)
         {
-            this.font = font;
+            Font = font;
             AntiAlias = antiAlias;
             Color = color;
         }
@@ -95,16 +95,16 @@ namespace GLSharp
             Glyph glyph = new Glyph();
             using (Bitmap measure = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(measure))
-                glyph.Advance = g.MeasureString(c.ToString(), font.font, PointF.Empty, format).Width;
+                glyph.Advance = g.MeasureString(c.ToString(), font.Font, PointF.Empty, format).Width;
             glyph.Width = Math.Max(1, (int)Math.Ceiling(glyph.Advance));
-            glyph.Height = font.font.Height;
+            glyph.Height = font.Font.Height;
             glyph.Pixels = new byte[glyph.Width * glyph.Height * 4];
             using (Bitmap bitmap = new Bitmap(glyph.Width, glyph.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                 {
                     g.TextRenderingHint = font.AntiAlias == AntiAliasFormat.High ? TextRenderingHint.AntiAlias : TextRenderingHint.SingleBitPerPixel;
-                    g.DrawString(c.ToString(), font.font, Brushes.White, 0, 0, format);
+                    g.DrawString(c.ToString(), font.Font, Brushes.White, 0, 0, format);
                 }
                 for (int y = 0; y < glyph.Height; y++)
                 {
